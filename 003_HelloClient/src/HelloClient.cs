@@ -4,7 +4,7 @@ namespace HelloClient
     using System.Runtime.Remoting;
     using System.Runtime.Remoting.Channels;
     using System.Runtime.Remoting.Channels.Tcp;
-    using RemoteHello;
+    using ixmedex.RemoteHello;
 
     public class HelloClient
     {
